@@ -49,7 +49,7 @@ namespace MITERIO.Utility.SkypeExport
             this.FullName = user.FullName;
             this.Birthdate = user.Birthdate;
             // Stores the sex enum name without its prefix, under the property named Gender.
-            this.Gender = user.Sex.ToString().Replace("usex", string.Empty); ;
+            this.Gender = user.Sex.ToString().Replace("usex", string.Empty);
             this.Country = user.Country;
             this.Province = user.Province;
             this.City = user.City;
